@@ -23,7 +23,7 @@ namespace NullTransforms
 				// Reports whether the last call replaced the value, so it is only valid for the
 				// most recent Transform call.
 				this.IsDoTransform = true;
-				result = StringDecoder.Decoder.AGNdrtgRjPmbM("TgBVAEwATAA=");
+				result = Licensing.NativeLibraryLoader.DecodeText("TgBVAEwATAA=");
 			}
 			else
 			{

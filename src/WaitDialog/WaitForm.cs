@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using c;
-using StringDecoder;
+using Properties;
+using Licensing;
 	
 namespace WaitDialog
 {
@@ -60,15 +60,15 @@ namespace WaitDialog
 			this.SuspendLayout();
 			messageLabel.AutoSize = true;
 			messageLabel.Location = new Point(13, 11);
-			messageLabel.Name = Decoder.AGNdrtgRjPmbM("bABhAGIAZQBsADEA");
+			messageLabel.Name = NativeLibraryLoader.DecodeText("bABhAGIAZQBsADEA");
 			messageLabel.Size = new Size(126, 14);
 			messageLabel.TabIndex = 0;
-			messageLabel.Text = Decoder.AGNdrtgRjPmbM("Z2JMiC1ODP/3i0l7GVAuAC4ALgA=");
+			messageLabel.Text = NativeLibraryLoader.DecodeText("Z2JMiC1ODP/3i0l7GVAuAC4ALgA=");
 			progressPicture.BackColor = Color.Transparent;
-			progressPicture.Image = Resources.AD3a221g3hPApAAnr;
+			progressPicture.Image = Resources.PrimaryBitmap;
 			progressPicture.Location = new Point(13, 30);
 			progressPicture.Margin = new Padding(3, 4, 3, 4);
-			progressPicture.Name = Decoder.AGNdrtgRjPmbM("cABpAGMAdAB1AHIAZQBCAG8AeAAxAA==");
+			progressPicture.Name = NativeLibraryLoader.DecodeText("cABpAGMAdAB1AHIAZQBCAG8AeAAxAA==");
 			progressPicture.Size = new Size(251, 16);
 			progressPicture.SizeMode = PictureBoxSizeMode.CenterImage;
 			progressPicture.TabIndex = 1;
@@ -80,20 +80,20 @@ namespace WaitDialog
 			borderPanel.Dock = DockStyle.Fill;
 			borderPanel.Location = new Point(0, 0);
 			borderPanel.Margin = new Padding(3, 4, 3, 4);
-			borderPanel.Name = Decoder.AGNdrtgRjPmbM("cABhAG4AZQBsADEA");
+			borderPanel.Name = NativeLibraryLoader.DecodeText("cABhAG4AZQBsADEA");
 			borderPanel.Size = new Size(278, 61);
 			borderPanel.TabIndex = 2;
 			this.AutoScaleDimensions = new SizeF(7f, 14f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(278, 61);
 			this.Controls.Add(borderPanel);
-			this.Font = new Font(Decoder.AGNdrtgRjPmbM("UwBpAG0AUwB1AG4A"), 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			this.Font = new Font(NativeLibraryLoader.DecodeText("UwBpAG0AUwB1AG4A"), 10.5f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.FormBorderStyle = FormBorderStyle.None;
 			this.Margin = new Padding(3, 4, 3, 4);
-			this.Name = Decoder.AGNdrtgRjPmbM("RgBvAHIAbQBFAHgAZQBjAHUAdABpAG4AZwA=");
+			this.Name = NativeLibraryLoader.DecodeText("RgBvAHIAbQBFAHgAZQBjAHUAdABpAG4AZwA=");
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
-			this.Text = Decoder.AGNdrtgRjPmbM("RgBvAHIAbQBFAHgAZQBjAHUAdABpAG4AZwA=");
+			this.Text = NativeLibraryLoader.DecodeText("RgBvAHIAbQBFAHgAZQBjAHUAdABpAG4AZwA=");
 			this.Shown += new EventHandler(OnFormShown);
 			((ISupportInitialize)progressPicture).EndInit();
 			borderPanel.ResumeLayout(false);

@@ -21,7 +21,7 @@ namespace ZeroTransforms
 				// The flag tracks only the latest call, and unlike the null conversion this one
 				// reports its result as modified.
 				this.IsDoTransform = true;
-				result = StringDecoder.Decoder.AGNdrtgRjPmbM("MAA=");
+				result = Licensing.NativeLibraryLoader.DecodeText("MAA=");
 				
 			}
 			else

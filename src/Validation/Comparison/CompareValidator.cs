@@ -167,11 +167,11 @@ namespace Validation.Comparison
                             break;
                         case CompareOperator.LessThan:
                             if (strVal.Length >= Convert.ToInt32(strReference))
-                                errMsg = Properties.Resources.Validate_GreaterThan_CompareRuleGT_ValidateTipMsg + strReference.ToString();
+                                errMsg = Properties.Resources.Validate_GreaterThan_CompareRuleLT_ValidateTipMsg + strReference.ToString();
                             break;
                         case CompareOperator.GreaterThanOrEqual:
                             if (!(strVal.Length >= Convert.ToInt32(strReference)))
-                                errMsg = Properties.Resources.Validate_GreaterThan_CompareRuleGT_ValidateTipMsg + strReference.ToString();
+                                errMsg = Properties.Resources.Validate_GreaterThan_CompareRuleGTOE_ValidateTipMsg + strReference.ToString();
                             break;
                         case CompareOperator.LessThanOrEqual:
                             if (!(strVal.Length <= Convert.ToInt32(strReference)))

@@ -1,0 +1,21 @@
+namespace HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX
+{
+	/// <summary>
+	/// The spreadsheet file of a source and the areas of it that are left out of the import.
+	/// </summary>
+	internal class ALUP7qkY3Ts1DIW
+	{
+		private string sheetName;
+		private System.Collections.Generic.List<Ranges.CellRange> ranges;
+		public string SheetName
+		{
+			get { return this.sheetName; }
+			set { this.sheetName = value; }
+		}
+		public System.Collections.Generic.List<Ranges.CellRange> Ranges
+		{
+			get { return this.ranges; }
+			set { this.ranges = value; }
+		}
+	}
+}

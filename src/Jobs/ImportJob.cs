@@ -1,0 +1,28 @@
+namespace Jobs
+{
+	/// <summary>
+	/// The source table of a plan and the range read from it; Spec is set only for a spreadsheet
+	/// source with invalid areas.
+	/// </summary>
+	internal class ImportJob
+	{
+		private string filePath;
+		private string sheetName;
+		private HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX.ALUP7qkY3Ts1DIW spec;
+		public string FilePath
+		{
+			get { return this.filePath; }
+			set { this.filePath = value; }
+		}
+		public string SheetName
+		{
+			get { return this.sheetName; }
+			set { this.sheetName = value; }
+		}
+		public HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX.ALUP7qkY3Ts1DIW Spec
+		{
+			get { return this.spec; }
+			set { this.spec = value; }
+		}
+	}
+}

@@ -1,0 +1,40 @@
+namespace Migration
+{
+	/// <summary>
+	/// One field entry of a plan: the source field, the target field, its validation text, its
+	/// mapping kind and the transform applied to its values, if any.
+	/// </summary>
+	internal class MigrationTask
+	{
+		private string sourceName;
+		private string targetName;
+		private string key;
+		private As8Hxve6.MappingKind source;
+		private Galsaro.Core.Common.Helper.DataMigrate.ITransform transform;
+		public string SourceName
+		{
+			get { return this.sourceName; }
+			set { this.sourceName = value; }
+		}
+		public string TargetName
+		{
+			get { return this.targetName; }
+			set { this.targetName = value; }
+		}
+		public string Key
+		{
+			get { return this.key; }
+			set { this.key = value; }
+		}
+		public As8Hxve6.MappingKind Source
+		{
+			get { return this.source; }
+			set { this.source = value; }
+		}
+		public Galsaro.Core.Common.Helper.DataMigrate.ITransform Transform
+		{
+			get { return this.transform; }
+			set { this.transform = value; }
+		}
+	}
+}
