@@ -42,17 +42,18 @@ namespace Galsaro.Core.Common.Tests
 				"Age", "RangeValidator(Numeric,1,9);DefaultValidator(Numeric)",
 				"Name", "RegexValidator(^[a-z]+$)",
 				"Score", "CompareValidator(Numeric,GreaterThan,5)",
-				"Day", "CompareValidator(DateTime,LessThan,2020-01-01)");
+				"Day", "CompareValidator(DateTime,LessThan,2020-01-01)",
+				"Code", "RegexValidator(^(ab){1,2}$)");
 			rules.Items.Add(new ColumnMapping { ColType = 1, ColCode = "Name", ValidateText = "RegexValidator(^$)" });
-			DataTable table = Table(new[] { "Age", "Name", "Score", "Day" },
-				new object[] { "5", "ab", "6", "2019-05-01" },
-				new object[] { "", DBNull.Value, null, "" },
-				new object[] { "12", "a1", "5", "2020-01-01" },
-				new object[] { "x", "", "", "" });
+			DataTable table = Table(new[] { "Age", "Name", "Score", "Day", "Code" },
+				new object[] { "5", "ab", "6", "2019-05-01", "abab" },
+				new object[] { "", DBNull.Value, null, "", "" },
+				new object[] { "12", "a1", "5", "2020-01-01", "aba" },
+				new object[] { "x", "", "", "", "" });
 
 			string[] lines = Lines(TableValidator.ValidateTable(table, rules));
 
-			string[] expected = { "3 Age", "3 Name", "3 Score", "3 Day", "4 Age", "4 Age" };
+			string[] expected = { "3 Age", "3 Name", "3 Score", "3 Day", "3 Code", "4 Age", "4 Age" };
 			Assert.Equal(expected.Length, lines.Length);
 			for (int i = 0; i < expected.Length; i++)
 			{
@@ -94,7 +95,7 @@ namespace Galsaro.Core.Common.Tests
 		[InlineData("LengthValidator(String)")]
 		[InlineData("RangeValidator(Numeric,1)")]
 		[InlineData("CompareValidator(Numeric,GreaterThan)")]
-		[InlineData("RegexValidator(a,b)")]
+		[InlineData("RegexValidator()")]
 		[InlineData("DefaultValidator(String,1)")]
 		public void ValidateTable_ThrowsOnAnUnknownValidatorOrAWrongParameterCount(string validateText)
 		{

@@ -45,9 +45,10 @@ namespace Validation.Table
                         string[] tmpValidates = rule.ValidateText.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string validate in tmpValidates)
                         {
-                            string[] tmpValiAndParams = validate.Split(new char[] { '(' }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] tmpValiAndParams = validate.Split(new char[] { '(' }, 2);
                             string validateType = tmpValiAndParams[0];
-                            string[] valiParams = tmpValiAndParams[1].TrimEnd(new char[] { ')' }).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                            string paramText = tmpValiAndParams[1].EndsWith(")") ? tmpValiAndParams[1].Substring(0, tmpValiAndParams[1].Length - 1) : tmpValiAndParams[1];
+                            string[] valiParams = paramText.Split(new char[] { ',' }, validateType.Equals(typeof(RegexValidator).Name, StringComparison.CurrentCultureIgnoreCase) ? 1 : int.MaxValue, StringSplitOptions.RemoveEmptyEntries);
                             string errMsg = HelperFactory(validateType).Validate(dr[rule.ColCode], valiParams);
                             if (!string.IsNullOrEmpty(errMsg))
                                 errMsgBuilder.AppendFormat(Properties.Resources.ValidataFactory_AutoValidtorByDataTable_ErrMsg, rowIndex, rule.ColCode, errMsg);
