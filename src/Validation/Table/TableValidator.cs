@@ -48,8 +48,9 @@ namespace Validation.Table
                             string[] tmpValiAndParams = validate.Split(new char[] { '(' }, 2);
                             string validateType = tmpValiAndParams[0];
                             string paramText = tmpValiAndParams[1].EndsWith(")") ? tmpValiAndParams[1].Substring(0, tmpValiAndParams[1].Length - 1) : tmpValiAndParams[1];
-                            string[] valiParams = paramText.Split(new char[] { ',' }, validateType.Equals(typeof(RegexValidator).Name, StringComparison.CurrentCultureIgnoreCase) ? 1 : int.MaxValue, StringSplitOptions.RemoveEmptyEntries);
-                            string errMsg = HelperFactory(validateType).Validate(dr[rule.ColCode], valiParams);
+                            BaseValidate validator = HelperFactory(validateType);
+                            string[] valiParams = paramText.Split(new char[] { ',' }, validator is RegexValidator ? 1 : int.MaxValue, StringSplitOptions.RemoveEmptyEntries);
+                            string errMsg = validator.Validate(dr[rule.ColCode], valiParams);
                             if (!string.IsNullOrEmpty(errMsg))
                                 errMsgBuilder.AppendFormat(Properties.Resources.ValidataFactory_AutoValidtorByDataTable_ErrMsg, rowIndex, rule.ColCode, errMsg);
                         }
