@@ -176,7 +176,7 @@ namespace DataMigration
 					task.TargetName = entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dABvAA==")].Value;
 					// Every task starts with this default kind; a non-empty mode attribute below
 					// replaces it.
-					task.Source = As8Hxve6.MappingKind.AAPI0xn9XN;
+					task.Source = MappingKinds.MappingKind.AAPI0xn9XN;
 					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")].Value))
 					{
 						task.Key = entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")].Value;
@@ -185,11 +185,11 @@ namespace DataMigration
 					{
 						// Enum.Parse is case-sensitive here and throws on a name the enum does not
 						// define.
-						task.Source = (As8Hxve6.MappingKind)System.Enum.Parse(typeof(As8Hxve6.MappingKind), entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")].Value);
+						task.Source = (MappingKinds.MappingKind)System.Enum.Parse(typeof(MappingKinds.MappingKind), entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")].Value);
 					}
 					// The mode is applied first because a transform is never loaded for the
 					// ACiGlU3IfJ kind, even when the attribute is given.
-					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")].Value) && task.Source != As8Hxve6.MappingKind.ACiGlU3IfJ)
+					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")].Value) && task.Source != MappingKinds.MappingKind.ACiGlU3IfJ)
 					{
 						// The transform attribute is "assembly,type"; with no comma the second
 						// index throws.

@@ -9,7 +9,7 @@ namespace Migration
 		private string sourceName;
 		private string targetName;
 		private string key;
-		private As8Hxve6.MappingKind source;
+		private MappingKinds.MappingKind source;
 		private Galsaro.Core.Common.Helper.DataMigrate.ITransform transform;
 		public string SourceName
 		{
@@ -26,7 +26,7 @@ namespace Migration
 			get { return this.key; }
 			set { this.key = value; }
 		}
-		public As8Hxve6.MappingKind Source
+		public MappingKinds.MappingKind Source
 		{
 			get { return this.source; }
 			set { this.source = value; }

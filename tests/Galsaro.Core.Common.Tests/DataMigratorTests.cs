@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
-using As8Hxve6;
+using MappingKinds;
 using DataMigration;
 using Galsaro.Core.Common.Helper.DataMigrate;
 using Galsaro.Core.Data;

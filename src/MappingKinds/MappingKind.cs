@@ -1,4 +1,4 @@
-namespace As8Hxve6
+namespace MappingKinds
 {
 	/// <summary>
 	/// How a field entry is mapped; AAPI0xn9XN is the default, and ACiGlU3IfJ never loads a
