@@ -90,7 +90,7 @@ namespace DataMigration
 				// any other source the node is ignored without error.
 				if (excelFormatNode != null && this.SourceHelper is Galsaro.Core.Data.OleDataHelper)
 				{
-					var spec = new HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX.ALUP7qkY3Ts1DIW();
+					var spec = new ExcelFormats.ExcelFormat();
 					string connectionString = this.SourceConnectionString;
 					if (connectionString.IndexOf(Licensing.NativeLibraryLoader.DecodeText("RABhAHQAYQAgAFMAbwB1AHIAYwBlAA=="), System.StringComparison.CurrentCultureIgnoreCase) != -1)
 					{

@@ -8,7 +8,7 @@ namespace Jobs
 	{
 		private string filePath;
 		private string sheetName;
-		private HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX.ALUP7qkY3Ts1DIW spec;
+		private ExcelFormats.ExcelFormat spec;
 		public string FilePath
 		{
 			get { return this.filePath; }
@@ -19,7 +19,7 @@ namespace Jobs
 			get { return this.sheetName; }
 			set { this.sheetName = value; }
 		}
-		public HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX.ALUP7qkY3Ts1DIW Spec
+		public ExcelFormats.ExcelFormat Spec
 		{
 			get { return this.spec; }
 			set { this.spec = value; }

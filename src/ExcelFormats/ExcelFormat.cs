@@ -1,9 +1,9 @@
-namespace HHYtFskrRTrHCh9ORkcihgHle2wfFE39nFX
+namespace ExcelFormats
 {
 	/// <summary>
 	/// The spreadsheet file of a source and the areas of it that are left out of the import.
 	/// </summary>
-	internal class ALUP7qkY3Ts1DIW
+	internal class ExcelFormat
 	{
 		private string sheetName;
 		private System.Collections.Generic.List<Ranges.CellRange> ranges;
