@@ -11,7 +11,7 @@ namespace Documents
 		private string title;
 		private Folders.Folder folder;
 		private Common.KeyColumn attachment;
-		private System.Collections.Generic.List<f.ColumnMapping> items;
+		private System.Collections.Generic.List<ColumnMappings.ColumnMapping> items;
 
 		public string Title
 		{
@@ -34,7 +34,7 @@ namespace Documents
 			set { attachment = value; }
 		}
 
-		public System.Collections.Generic.List<f.ColumnMapping> Items
+		public System.Collections.Generic.List<ColumnMappings.ColumnMapping> Items
 		{
 			get { return items; }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Documents;
-using f;
+using ColumnMappings;
 using Properties;
 using Validation.Comparison;
 using Validation.Table;

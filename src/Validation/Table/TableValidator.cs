@@ -3,7 +3,7 @@ using System.Text;
 using Galsaro.Core.Common.Helper.DataMigrate;
 using System.Data;
 using Documents;
-using f;
+using ColumnMappings;
 using Validation.Comparison;
 using Validation.Range;
 using Validation.Regex;

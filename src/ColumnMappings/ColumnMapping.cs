@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace f
+namespace ColumnMappings
 {
 	/// <summary>
 	/// A column of a rule set: its type (0 for a column whose rules are checked), its column name
