@@ -79,12 +79,12 @@ namespace DataMigration
 					throw new System.ArgumentException(Licensing.NativeLibraryLoader.DecodeText("TgBvACAAYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAgAG4AYQBtAGUAIABhAHQAdAByAGkAYgB1AHQAZQAgAG8AZgAgAGYAcgBvAG0AIAB0AGEAYgBsAGUA"));
 				}
 				var job = new Jobs.ImportJob();
-				job.FilePath = fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("bgBhAG0AZQA=")].Value;
-				// An absent range leaves the sheet name empty, which the summary shows as covering
+				job.TableName = fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("bgBhAG0AZQA=")].Value;
+				// An absent range attribute leaves Range empty, which the summary shows as covering
 				// everything.
-				job.SheetName = ((fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("cgBhAG4AZwBlAA==")] != null) ? fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("cgBhAG4AZwBlAA==")].Value : System.String.Empty);
+				job.Range = ((fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("cgBhAG4AZwBlAA==")] != null) ? fromTableNode.Attributes[Licensing.NativeLibraryLoader.DecodeText("cgBhAG4AZwBlAA==")].Value : System.String.Empty);
 				plan.Job = job;
-				this.log.AppendLine(System.String.Format(Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIABGAHIAbwBtACAAVABhAGIAbABlADoAewAwAH0ALAAgAE0AaQBnAHIAYQB0AGUAIAByAGEAbgBnAGUAOgB7ADEAfQA="), plan.Job.FilePath, (System.String.IsNullOrEmpty(plan.Job.SheetName) ? Licensing.NativeLibraryLoader.DecodeText("QQBsAGwA") : plan.Job.SheetName)));
+				this.log.AppendLine(System.String.Format(Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIABGAHIAbwBtACAAVABhAGIAbABlADoAewAwAH0ALAAgAE0AaQBnAHIAYQB0AGUAIAByAGEAbgBnAGUAOgB7ADEAfQA="), plan.Job.TableName, (System.String.IsNullOrEmpty(plan.Job.Range) ? Licensing.NativeLibraryLoader.DecodeText("QQBsAGwA") : plan.Job.Range)));
 				System.Xml.XmlNode excelFormatNode = fromTableNode.SelectSingleNode(Licensing.NativeLibraryLoader.DecodeText("ZQB4AGMAZQBsAEYAbwByAG0AYQB0AA=="));
 				// Spreadsheet areas are read only when the source helper is an OleDataHelper; on
 				// any other source the node is ignored without error.
@@ -107,16 +107,16 @@ namespace DataMigration
 								string dataSource = part.Split(new char[] { '=' }, System.StringSplitOptions.RemoveEmptyEntries)[1];
 								string extension = System.IO.Path.GetExtension(dataSource);
 								// Only a data source ending in one of the three listed extensions
-								// sets the sheet name; otherwise the spec stays unset and no areas
+								// sets the file path; otherwise the spec stays unset and no areas
 								// are read.
 								if (extension.Equals(Licensing.NativeLibraryLoader.DecodeText("LgB4AGwAcwA="), System.StringComparison.CurrentCultureIgnoreCase) || extension.Equals(Licensing.NativeLibraryLoader.DecodeText("LgB4AGwAcwB4AA=="), System.StringComparison.CurrentCultureIgnoreCase) || extension.Equals(Licensing.NativeLibraryLoader.DecodeText("LgBjAHMAdgA="), System.StringComparison.CurrentCultureIgnoreCase))
 								{
-									spec.SheetName = dataSource;
+									spec.FilePath = dataSource;
 									break;
 								}
 							}
 						}
-						if (!System.String.IsNullOrEmpty(spec.SheetName))
+						if (!System.String.IsNullOrEmpty(spec.FilePath))
 						{
 							// Areas are separated by '$' and empty pieces are dropped, so a
 							// leading or trailing '$' adds no range. The attribute must exist once
@@ -138,7 +138,7 @@ namespace DataMigration
 								}
 								// The spec is attached only when at least one area was found.
 								plan.Job.Spec = spec;
-								this.log.AppendLine(System.String.Format(Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIAAgACAARQB4AGMAZQBsACAARgBvAHIAbQBhAHQAOgBQAGEAdABoAD0AewAwAH0ALAAgAEkAbgB2AGEAbABpAGQAIABBAHIAZQBhACAAQwBvAHUAbgB0AD0AewAxAH0A"), plan.Job.Spec.SheetName, plan.Job.Spec.Ranges.Count));
+								this.log.AppendLine(System.String.Format(Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIAAgACAARQB4AGMAZQBsACAARgBvAHIAbQBhAHQAOgBQAGEAdABoAD0AewAwAH0ALAAgAEkAbgB2AGEAbABpAGQAIABBAHIAZQBhACAAQwBvAHUAbgB0AD0AewAxAH0A"), plan.Job.Spec.FilePath, plan.Job.Spec.Ranges.Count));
 							}
 						}
 					}
@@ -176,20 +176,20 @@ namespace DataMigration
 					task.TargetName = entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dABvAA==")].Value;
 					// Every task starts with this default kind; a non-empty mode attribute below
 					// replaces it.
-					task.Source = MappingKinds.MappingKind.AAPI0xn9XN;
+					task.Mode = MappingKinds.MappingKind.AAPI0xn9XN;
 					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")].Value))
 					{
-						task.Key = entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")].Value;
+						task.ValidateText = entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dgBhAGwAaQBkAGEAdABlAA==")].Value;
 					}
 					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")].Value))
 					{
 						// Enum.Parse is case-sensitive here and throws on a name the enum does not
 						// define.
-						task.Source = (MappingKinds.MappingKind)System.Enum.Parse(typeof(MappingKinds.MappingKind), entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")].Value);
+						task.Mode = (MappingKinds.MappingKind)System.Enum.Parse(typeof(MappingKinds.MappingKind), entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("bQBvAGQAZQA=")].Value);
 					}
 					// The mode is applied first because a transform is never loaded for the
 					// ACiGlU3IfJ kind, even when the attribute is given.
-					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")].Value) && task.Source != MappingKinds.MappingKind.ACiGlU3IfJ)
+					if (entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")] != null && !System.String.IsNullOrEmpty(entry.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAByAGEAbgBzAGYAbwByAG0A")].Value) && task.Mode != MappingKinds.MappingKind.ACiGlU3IfJ)
 					{
 						// The transform attribute is "assembly,type"; with no comma the second
 						// index throws.
@@ -200,7 +200,7 @@ namespace DataMigration
 					}
 					plan.Tasks.Add(task);
 					string format = Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIAAgACAATQBhAHAAcABpAG4AZwAgAEYAaQBlAGwAZAA6AHsAMAB9AC4AewAxAH0AIAA9AD0APQA9AD4AIAB7ADIAfQAuAHsAMwB9ACwAIABNAG8AZABlAD0AewA0AH0ALAAgAFQAcgBhAG4AcwBmAG8AcgBtAD0AewA1AH0ALAAgAFYAYQBsAGkAZABhAHQAZQA9AHsANgB9AA==");
-					object[] objects = new System.Object[] { plan.Job.FilePath, task.SourceName, plan.Target.Name, task.TargetName, task.Source, (task.Transform == null ? Licensing.NativeLibraryLoader.DecodeText("TgB1AGwAbAA=") : task.Transform.ToString()), (System.String.IsNullOrEmpty(task.Key) ? Licensing.NativeLibraryLoader.DecodeText("TgB1AGwAbAA=") : task.Key) };
+					object[] objects = new System.Object[] { plan.Job.TableName, task.SourceName, plan.Target.Name, task.TargetName, task.Mode, (task.Transform == null ? Licensing.NativeLibraryLoader.DecodeText("TgB1AGwAbAA=") : task.Transform.ToString()), (System.String.IsNullOrEmpty(task.ValidateText) ? Licensing.NativeLibraryLoader.DecodeText("TgB1AGwAbAA=") : task.ValidateText) };
 					this.log.AppendLine(System.String.Format(format, objects));
 					this.log.AppendLine(Licensing.NativeLibraryLoader.DecodeText("IAAgACAAIAAgACAAPQA9AD0APQA9AD0APQA9AD0APQA9AD0APQA9AD0APQA9AD0APQA9AD0APQA9AD0APQA="));
 				}

@@ -5,12 +5,12 @@ namespace ExcelFormats
 	/// </summary>
 	internal class ExcelFormat
 	{
-		private string sheetName;
+		private string filePath;
 		private System.Collections.Generic.List<Ranges.CellRange> ranges;
-		public string SheetName
+		public string FilePath
 		{
-			get { return this.sheetName; }
-			set { this.sheetName = value; }
+			get { return this.filePath; }
+			set { this.filePath = value; }
 		}
 		public System.Collections.Generic.List<Ranges.CellRange> Ranges
 		{

@@ -6,18 +6,18 @@ namespace Jobs
 	/// </summary>
 	internal class ImportJob
 	{
-		private string filePath;
-		private string sheetName;
+		private string tableName;
+		private string range;
 		private ExcelFormats.ExcelFormat spec;
-		public string FilePath
+		public string TableName
 		{
-			get { return this.filePath; }
-			set { this.filePath = value; }
+			get { return this.tableName; }
+			set { this.tableName = value; }
 		}
-		public string SheetName
+		public string Range
 		{
-			get { return this.sheetName; }
-			set { this.sheetName = value; }
+			get { return this.range; }
+			set { this.range = value; }
 		}
 		public ExcelFormats.ExcelFormat Spec
 		{

@@ -8,8 +8,8 @@ namespace Migration
 	{
 		private string sourceName;
 		private string targetName;
-		private string key;
-		private MappingKinds.MappingKind source;
+		private string validateText;
+		private MappingKinds.MappingKind mode;
 		private Galsaro.Core.Common.Helper.DataMigrate.ITransform transform;
 		public string SourceName
 		{
@@ -21,15 +21,15 @@ namespace Migration
 			get { return this.targetName; }
 			set { this.targetName = value; }
 		}
-		public string Key
+		public string ValidateText
 		{
-			get { return this.key; }
-			set { this.key = value; }
+			get { return this.validateText; }
+			set { this.validateText = value; }
 		}
-		public MappingKinds.MappingKind Source
+		public MappingKinds.MappingKind Mode
 		{
-			get { return this.source; }
-			set { this.source = value; }
+			get { return this.mode; }
+			set { this.mode = value; }
 		}
 		public Galsaro.Core.Common.Helper.DataMigrate.ITransform Transform
 		{

@@ -56,21 +56,21 @@ namespace Galsaro.Core.Common.Tests
 			Assert.Equal(2, migrator.Mappings.Count);
 			var customers = migrator.Mappings[0];
 			Assert.Equal("Customers", customers.Title);
-			Assert.Equal("Sheet1$", customers.Job.FilePath);
-			Assert.Equal("A1:C20", customers.Job.SheetName);
+			Assert.Equal("Sheet1$", customers.Job.TableName);
+			Assert.Equal("A1:C20", customers.Job.Range);
 			Assert.Equal("Customer", customers.Target.Name);
 			Assert.Equal("id", customers.Target.PrimaryKey);
 			Assert.Equal(new[] { "Id", "Name", "Note" }, customers.Tasks.ConvertAll(t => t.TargetName));
 			Assert.Null(customers.Tasks[0].Transform);
-			Assert.Equal(MappingKind.AAPI0xn9XN, customers.Tasks[1].Source);
+			Assert.Equal(MappingKind.AAPI0xn9XN, customers.Tasks[1].Mode);
 			Assert.IsType<NullTransform>(customers.Tasks[1].Transform);
-			Assert.Equal("RegexValidator(^\\w+$)", customers.Tasks[1].Key);
+			Assert.Equal("RegexValidator(^\\w+$)", customers.Tasks[1].ValidateText);
 			// The ACiGlU3IfJ kind loads no transform, though the entry names one.
-			Assert.Equal(MappingKind.ACiGlU3IfJ, customers.Tasks[2].Source);
+			Assert.Equal(MappingKind.ACiGlU3IfJ, customers.Tasks[2].Mode);
 			Assert.Null(customers.Tasks[2].Transform);
 
 			var orders = migrator.Mappings[1];
-			Assert.Equal(string.Empty, orders.Job.SheetName);
+			Assert.Equal(string.Empty, orders.Job.Range);
 			Assert.Null(orders.Job.Spec);
 			Assert.Equal(string.Empty, orders.Target.PrimaryKey);
 
@@ -93,7 +93,7 @@ namespace Galsaro.Core.Common.Tests
 				Assert.Null(spec);
 				return;
 			}
-			Assert.Equal(dataSource, spec.SheetName);
+			Assert.Equal(dataSource, spec.FilePath);
 			Assert.Equal(new[] { "A1", "A20" }, spec.Ranges.ConvertAll(r => r.Start));
 			Assert.Equal(new[] { "C1", "C20" }, spec.Ranges.ConvertAll(r => r.End));
 		}
