@@ -17,7 +17,7 @@ namespace Validation
         /// <summary>
         /// 值为null、DBNull或空文本时无可比较，返回true，验证器放行
         /// </summary>
-        protected bool IsValid(object val)
+        protected bool IsEmpty(object val)
         {
             return val == null || val == DBNull.Value || string.IsNullOrEmpty(val.ToString());
         }

@@ -21,7 +21,7 @@ namespace Validation
                 throw new ArgumentException(Properties.Resources.Validate_Default_CustomException_ParameterException);
             Kind = (DataKind)Enum.Parse(typeof(DataKind), ps[0], true);
             //空值不能通过必填验证
-            if (IsValid(val) == true)
+            if (IsEmpty(val) == true)
                 return Properties.Resources.Validate_Default_Required_ValidateTipMsg;
             return base.ValidateRequired(Kind, val);
         }

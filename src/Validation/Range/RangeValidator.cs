@@ -30,7 +30,7 @@ namespace Validation.Range
             //错误信息
             string errMsg = string.Empty;
             //验证值是否有用
-            if (IsValid(val) == true)
+            if (IsEmpty(val) == true)
                 return errMsg;
             //验证是否为必填
             if (!string.IsNullOrEmpty(errMsg = base.ValidateRequired(Kind, val)))

@@ -18,7 +18,7 @@ namespace Validation.Regex
 
             Pattern = ps[0];
             string errMsg = string.Empty;
-            if (IsValid(val) == true)
+            if (IsEmpty(val) == true)
                 return errMsg;
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(Pattern, RegexOptions.IgnoreCase);
             if (!reg.IsMatch(val.ToString()))
