@@ -235,7 +235,7 @@ namespace DataMigration
 				throw new System.ArgumentException(Licensing.NativeLibraryLoader.DecodeText("TgBvACAAYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAgAGQAYQB0AGEAcwBvAHUAcgBjAGUAIABjAG8AbgBuAHMAdAByAGkAbgBnAA=="));
 			}
 			Galsaro.Core.Data.IDataHelper helper = Galsaro.Core.Data.DataHelperFactory.GetDataHelper(node.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAB5AHAAZQA=")].Value, node.Attributes[Licensing.NativeLibraryLoader.DecodeText("YwBvAG4AbgBTAHQAcgBpAG4AZwA=")].Value);
-			if ((object)helper == null)
+			if (helper == null)
 			{
 				throw new System.ArgumentException(System.String.Format(Licensing.NativeLibraryLoader.DecodeText("RABvAG4AJwB0ACAAcwB1AHAAcABvAHIAdAAgAGQAYQB0AGEAcwBvAHUAcgBjAGUAIAB0AHkAcABlACAAJwB7ADAAfQAnAA=="), node.Attributes[Licensing.NativeLibraryLoader.DecodeText("dAB5AHAAZQA=")].Value));
 			}

@@ -40,7 +40,7 @@ namespace Validation.Table
                 foreach (ColumnMapping rule in rules.Items)
                 {
                     //判断此字段是不是自建字段
-                    if ((int)rule.ColType == 0 && !string.IsNullOrEmpty(rule.ValidateText))
+                    if (rule.ColType == 0 && !string.IsNullOrEmpty(rule.ValidateText))
                     {
                         string[] tmpValidates = rule.ValidateText.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string validate in tmpValidates)

@@ -9,7 +9,7 @@ namespace Galsaro.Core.Common.Drawing.Quantization
   public class GrayscaleQuantizer : PaletteQuantizer
   {
     public GrayscaleQuantizer()
-      : base((ArrayList) new ArrayList())
+      : base(new ArrayList())
     {
       // Entry i is grey level i, since i * 255 / 255 = i; only entry 0 has alpha 0.
       this.pColors = new Color[256];

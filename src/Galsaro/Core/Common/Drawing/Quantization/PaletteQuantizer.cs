@@ -20,16 +20,16 @@ namespace Galsaro.Core.Common.Drawing.Quantization
     {
       this.colorCache = new Hashtable();
       this.pColors = new Color[palette.Count];
-      palette.CopyTo((Array) this.pColors);
+      palette.CopyTo(this.pColors);
     }
 
     protected override byte QuantizePixel(Quantizer.Color32 pixel)
     {
       byte colorIndex = 0;
       int argb = pixel.ARGB;
-      if (this.colorCache.ContainsKey((object) argb))
+      if (this.colorCache.ContainsKey(argb))
       {
-        colorIndex = (byte) this.colorCache[(object) argb];
+        colorIndex = (byte) this.colorCache[argb];
       }
       else
       {
@@ -68,7 +68,7 @@ namespace Galsaro.Core.Common.Drawing.Quantization
             }
           }
         }
-        this.colorCache.Add((object) argb, (object) colorIndex);
+        this.colorCache.Add(argb, colorIndex);
       }
       return colorIndex;
     }
